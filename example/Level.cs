@@ -36,7 +36,8 @@ public class Level
         foreach (var marked in new[] { "dialogue", "dialoguefly", "PizzaTaking", "PizzaTakingFly", "PizzaMan", "PizzaBike", "IconOff" })
             Find(marked).AddComponent<bl_MiniMapItem>();
 
-        // What the Inspector would fill: each empty public field gets the object named after it.
+        // What the Inspector would fill: each empty public field gets the object named after it, hidden;
+        // a field that names a script's object (youwin, ok, PizzaBike) hides that one.
         foreach (var script in Engine.objects.ToArray().SelectMany(o => o.Scripts()))
             foreach (var field in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public).Where(f => f.GetValue(script) == null))
             {
