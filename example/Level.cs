@@ -26,8 +26,8 @@ public class Level
         timer.AddComponent<Text>();
         timer.AddComponent<TimeRequiredScript>();
 
-        var own = new[] { typeof(Player), typeof(Health), typeof(TimeRequiredScript) };
-        foreach (var type in typeof(Player).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(MonoBehaviour)) && !own.Contains(t)))
+        // Every other script on its own object, named after its class.
+        foreach (var type in typeof(Player).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(MonoBehaviour)) && Engine.objects.All(o => o.GetComponent(t) == null)))
             new GameObject(type.Name).AddComponent(type);
         Find("ScoreManager").AddComponent<Text>();
         Find("GameMasterScript").AddComponent<GUIText>();
