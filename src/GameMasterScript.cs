@@ -22,17 +22,13 @@ public class GameMasterScript : MonoBehaviour {
 	// Custom function to return the formated time.
 	string FormatTime(float time)
     {
-		float i_time = time;
-
             // Split the time into hours, minutes and seconds, each as 2 digits (e.g. 00:00.00).
-        int hour = (int)(i_time / 3600f);
+        int hour = (int)(time / 3600f);
 		// Minutes wrap at 60 because hours are shown separately: 3725 s gives 01:02.05.
-		int minute = (int)(i_time / 60f) % 60;
+		int minute = (int)(time / 60f) % 60;
       // Casts drop the fraction; hours never wrap, so 100 h shows as 100.
-      int seconds = (int)i_time % 60;
-               string ms = hour.ToString("00") + ":" + minute.ToString("00") + "." + seconds.ToString("00");
-
-        return ms;
+      int seconds = (int)time % 60;
+        return hour.ToString("00") + ":" + minute.ToString("00") + "." + seconds.ToString("00");
     }
 
 }
