@@ -35,7 +35,7 @@ namespace UnityStandardAssets.CrossPlatformInput
                 // Each car hit removes 50, so with the default health of 100 the second hit brings
                 // the ratio to 0.
                 cur_health = cur_health - 50;
-                float passingHealth = cur_health / (health);
+                passingHealth = cur_health / health;
                 Debug.Log(passingHealth);
 
                 // The <= check also catches values below zero from hits after death.
